@@ -1,3 +1,5 @@
+using FFmpeg.AutoGen;
+
 namespace FFmpeg.Adapter
 {
     public static partial class DynamicallyLoadedBindings

@@ -1,0 +1,8 @@
+using DicomObjects.DicomCodecs;
+
+namespace FFmpeg.Adapter
+{
+    class VideoExporter : ICompressor, IExporter
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using DicomObjects;
+using DicomObjects.DicomCodecs;
+
+namespace FFmpeg.Adapter
+{
+    class VideoImporter : IImporter
+    {
+        public DicomDataSet Import(Stream Input) => new ffmpegReader(Input, DicomGlobal.DefaultFFmpegFilter);
+    }
+}
