@@ -1,11 +1,12 @@
 #:package xunit.v3@4.0.3
 #:project ../src
 using DicomObjects.Enums;
-using FFmpeg.Adapter;
 using Xunit;
 using static DicomObjects.DicomUIDs.TransferSyntaxes;
 
-public class Tests
+namespace FFmpeg.Adapter;
+
+public class MpegFactoryTests
 {
     MpegFactory factory = new();
 
