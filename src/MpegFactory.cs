@@ -13,9 +13,7 @@ namespace FFmpeg.Adapter
         /// </summary>
         public override IDecompressor Decompressor(string TransferSyntax, Stream data, DicomDataSet parent, int Frame)
         {
-            var r = new ffmpegReader(data, DicomGlobal.DefaultFFmpegFilter);            
-            VideoCodec codec = new VideoCodec(r);            
-            return codec;
+            return new VideoCodec(new ffmpegReader(data, DicomGlobal.DefaultFFmpegFilter));
         }
 
  
